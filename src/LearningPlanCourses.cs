@@ -217,10 +217,8 @@ namespace Fendetro.Reporter.Data.Models
             {
                 if (!string.IsNullOrEmpty(CompletionDate))
                 {
-                    var item = DateTime.ParseExact(CompletionDate, "dd/MM/yyyy",
+                    return DateTime.ParseExact(CompletionDate, "dd/MM/yyyy",
                         System.Globalization.CultureInfo.GetCultureInfo("fr-FR"));
-
-                    return item;
                 }
                 else
                 {
@@ -241,10 +239,8 @@ namespace Fendetro.Reporter.Data.Models
             {
                 if (!string.IsNullOrEmpty(LpDueDate))
                 {
-                    var item = DateTime.ParseExact(LpDueDate, "dd/MM/yyyy", 
+                    return DateTime.ParseExact(LpDueDate, "dd/MM/yyyy", 
                         System.Globalization.CultureInfo.GetCultureInfo("fr-FR"));
-
-                    return item;
                 }
                 else
                 {
