@@ -4,12 +4,11 @@ namespace Fendetro.Reporter.Data.Models.Base
 {
 
     /// <summary>
-    /// Paged list envelope. IEntity here is a type parameter name, not the IEntity interface, so
-    /// any type can fill items.
+    /// Paged list envelope; TEntity is unconstrained, so any type can fill items.
     /// </summary>
-    public class Data<IEntity>
+    public class Data<TEntity>
     {
-        public List<IEntity> items { get; set; }
+        public List<TEntity> items { get; set; }
         public int count { get; set; }
         public bool has_more_data { get; set; }
         public int current_page { get; set; }
@@ -21,9 +20,9 @@ namespace Fendetro.Reporter.Data.Models.Base
     /// <summary>
     /// Top-level response with the page under "data" next to the service version.
     /// </summary>
-    public class DoceboBaseResponse<IEntity>
+    public class DoceboBaseResponse<TEntity>
     {
-        public Data<IEntity> data { get; set; }
+        public Data<TEntity> data { get; set; }
         public string version { get; set; }
     }
 }
