@@ -27,7 +27,7 @@ namespace Fendetro.Reporter.Data.Models
         public string tooltip { get; set; }
 
         /// <summary>
-        /// Parent id "0" marks a root and gives null. A null parent_id also gives null, because
+        /// Parent id "0" marks a root and gives null. A null parent_id gives 0, because
         /// Convert.ToInt32 turns null into 0, while non-numeric text throws.
         /// </summary>
         public int? TreeItemParentId
